@@ -20,7 +20,7 @@ namespace VC3PLUS
         private const int functionButtonCounts = 4;
         private const int maximumSequenceCounts = 2000;
 
-        int channelCounts = VC3PLUS.Properties.Settings.Default.ValveManifold;
+        internal int channelCounts = VC3PLUS.Properties.Settings.Default.ValveManifold;
         public int newRowValveChannel;
         public uint newRowTurnOnTime;
         public int newRowSequenceNumber;

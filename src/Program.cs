@@ -2,6 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Reflection;
 using log4net;
+
+// log4net reads its settings from the program's App.config when the first logger is made.
+[assembly: log4net.Config.XmlConfigurator]
 namespace VC3PLUS
 {
     static class Program
