@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CyUSB;
 using Xunit;
@@ -25,8 +26,30 @@ namespace VC3PLUS.Tests
         {
             Environment.SetEnvironmentVariable("CYUSB_STANDIN", device ? "1" : null);
             MainForm form = new MainForm();
+            // MainForm leaves its timer running when disposed; the program ends with the form.
+            form.Disposed += (sender, e) => Get<Timer>(form, "timer1").Dispose();
             form.Show();
             return form;
+        }
+
+        /// <summary>
+        /// Loads a sequence file with these lines through the Load Sequence button.
+        /// </summary>
+        public static void Load(MainForm form, string lines)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "vc3plus-sequence.csv");
+            System.IO.File.WriteAllText(file, lines);
+            Answer(() => Click(form, "toolStripLoadForm"), FileName(file));
+        }
+
+        /// <summary>
+        /// Presses Power and waits for the device to report it on.
+        /// </summary>
+        public static void PowerOn(MainForm form)
+        {
+            Get<FunctionButton[]>(form, "functionButtons")[0].Controls.OfType<Button>().Single().PerformClick();
+            Assert.True(Until(form, () => Get<ToolStripButton>(form, "toolStripDownload").Enabled));
+            Device(form).Received.Clear();
         }
 
         public static ValveController Device(MainForm form)
@@ -39,7 +62,7 @@ namespace VC3PLUS.Tests
         /// </summary>
         public static List<string> Sent(MainForm form)
         {
-            List<string> sent = Device(form).Received.Select(report => BitConverter.ToString(report, 1).Replace('-', ' ').TrimEnd('0', ' ')).ToList();
+            List<string> sent = Device(form).Received.Select(report => Regex.Replace(BitConverter.ToString(report, 1).Replace('-', ' '), "( 00)+$", "")).ToList();
             Device(form).Received.Clear();
             return sent;
         }
