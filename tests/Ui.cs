@@ -26,8 +26,15 @@ namespace VC3PLUS.Tests
         {
             Environment.SetEnvironmentVariable("CYUSB_STANDIN", device ? "1" : null);
             MainForm form = new MainForm();
-            // MainForm leaves its timer running when disposed; the program ends with the form.
-            form.Disposed += (sender, e) => Get<Timer>(form, "timer1").Dispose();
+            // MainForm leaves its timer and dialogs alive when disposed; the program ends with it.
+            form.Disposed += (sender, e) =>
+            {
+                Get<Timer>(form, "timer1").Dispose();
+                foreach (FieldInfo dialog in typeof(MainForm).GetFields(Members).Where(f => typeof(Form).IsAssignableFrom(f.FieldType)))
+                {
+                    ((Form)dialog.GetValue(form))?.Dispose();
+                }
+            };
             form.Show();
             return form;
         }
@@ -113,6 +120,7 @@ namespace VC3PLUS.Tests
             List<string> seen = new List<string>();
             int next = 0;
             Form current = null;
+            Exception failure = null;
             Timer timer = new Timer();
             timer.Interval = 20;
             timer.Tick += (sender, e) =>
@@ -127,7 +135,18 @@ namespace VC3PLUS.Tests
                 seen.Add(text == null ? modal.Text : modal.Text + ": " + text.GetValue(modal));
                 // Answered after the tick returns, so a window the reply opens gets its tick too.
                 Action<Form> reply = next < replies.Length ? replies[next++] : f => f.Close();
-                modal.BeginInvoke(reply, modal);
+                modal.BeginInvoke((Action)(() =>
+                {
+                    try
+                    {
+                        reply(modal);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                        modal.Close();
+                    }
+                }));
             };
             timer.Start();
             try
@@ -137,6 +156,10 @@ namespace VC3PLUS.Tests
             finally
             {
                 timer.Dispose();
+            }
+            if (failure != null)
+            {
+                throw new InvalidOperationException("A reply failed", failure);
             }
             return seen;
         }
@@ -158,7 +181,9 @@ namespace VC3PLUS.Tests
                     object control = Get<object>(form, (string)namesAndValues[i]);
                     if (control is NumericUpDown)
                     {
-                        ((NumericUpDown)control).Value = Convert.ToDecimal(namesAndValues[i + 1]);
+                        // As typed: the box holds the value within its bounds.
+                        NumericUpDown box = (NumericUpDown)control;
+                        box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, Convert.ToDecimal(namesAndValues[i + 1])));
                     }
                     else if (control is CheckBox)
                     {
