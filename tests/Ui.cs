@@ -121,15 +121,22 @@ namespace VC3PLUS.Tests
             int next = 0;
             Form current = null;
             Exception failure = null;
+            DateTime answered = DateTime.Now;
             Timer timer = new Timer();
             timer.Interval = 20;
             timer.Tick += (sender, e) =>
             {
                 Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (modal != null && modal == current && DateTime.Now > answered.AddSeconds(10))
+                {
+                    failure = new TimeoutException(modal.Text + " stayed open after its reply");
+                    modal.Close();
+                }
                 if (modal == null || modal == current)
                 {
                     return;
                 }
+                answered = DateTime.Now;
                 current = modal;
                 FieldInfo text = modal.GetType().GetField("msgbox_text", Members);
                 seen.Add(text == null ? modal.Text : modal.Text + ": " + text.GetValue(modal));
