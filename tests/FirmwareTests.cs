@@ -70,15 +70,15 @@ namespace VC3PLUS.Tests
         public void NoFileABadChecksumAndAMissingFileAreToldToTheUserAndLogged()
         {
             string path = Path.Combine(Path.GetTempPath(), "vc3plus-bad.cyacd");
-            string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VC3PLUS.log");
             using (MainForm form = Ui.Start())
             {
                 Ui.PowerOn(form);
                 Assert.Equal("Warning: Please choose a firmware file (*.cyacd) first!", Ui.Answer(() => Ui.Click(form, "updateFirmwareToolStripMenuItem"), f => Ui.Click(f, "buttonProgram"))[1]);
 
                 File.WriteAllText(path, Firmware(3).Replace(":000002008000", ":000002008001"));
-                Assert.Equal("Error: Firmware update failed with error code 0x08.", Program(form, path, f => { }, f => f.Close())[3]);
-                Assert.Contains("ERROR VC3PLUS.GlobalVar - Firmware update failed with error code 0x08.", File.ReadAllText(log));
+                List<string> seen = null;
+                Assert.Contains("ERROR VC3PLUS.GlobalVar - Firmware update failed with error code 0x08.", Ui.Logged(() => seen = Program(form, path, f => { }, f => f.Close())));
+                Assert.Equal("Error: Firmware update failed with error code 0x08.", seen[3]);
 
                 Assert.Equal("Error: Firmware update failed with error code 0x01.", Program(form, path, f => File.Delete(path), f => f.Close())[3]);
                 Assert.Equal(new[] { "04", "04" }, Ui.Sent(form));

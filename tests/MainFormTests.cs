@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -149,6 +150,29 @@ namespace VC3PLUS.Tests
                 grid.CancelEdit();
                 Assert.Equal("1:8/20/False 2:2/500/False 3:3/500/False 4:4/500/False", string.Join(" ", Steps(form).Split(' ').Take(4)));
             }
+        }
+
+        [Fact]
+        public void AnErrorOnTheUiThreadIsShownInAMessageBoxAndWrittenToTheLog()
+        {
+            Environment.SetEnvironmentVariable("CYUSB_STANDIN", null);
+            List<string> seen = null;
+            Timer started = new Timer();
+            started.Tick += (sender, e) =>
+            {
+                started.Dispose();
+                MainForm form = Application.OpenForms.OfType<MainForm>().Single();
+                // F1 reaches the window as a key message; with no device the valve press throws.
+                Type xplatUI = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+                object keyDown = Enum.ToObject(typeof(Form).Assembly.GetType("System.Windows.Forms.Msg"), 0x100);
+                seen = Ui.Answer(() => xplatUI.GetMethod("SendMessage", BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), keyDown.GetType(), typeof(IntPtr), typeof(IntPtr) }, null).Invoke(null, new object[] { form.Handle, keyDown, (IntPtr)Keys.F1, IntPtr.Zero }));
+                form.Close();
+            };
+            started.Start();
+            string logged = Ui.Logged(() => typeof(MainForm).Assembly.GetType("VC3PLUS.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null));
+
+            Assert.Equal("Error! Unhandled Exceptions Found, Please Contact The Developer: Object reference not set to an instance of an object", seen.Single());
+            Assert.Contains("ERROR VC3PLUS.Program - Object reference not set to an instance of an object\n  at VC3PLUS.USBHID.ButtonPress", logged);
         }
     }
 }

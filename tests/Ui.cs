@@ -22,6 +22,18 @@ namespace VC3PLUS.Tests
 
         public static readonly string Example = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "8chanl_Examples", "Example.csv");
 
+        static readonly string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VC3PLUS.log");
+
+        /// <summary>
+        /// What the program logs while action runs.
+        /// </summary>
+        public static string Logged(Action action)
+        {
+            int before = System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Length : 0;
+            action();
+            return System.IO.File.ReadAllText(log).Substring(before);
+        }
+
         public static MainForm Start(bool device = true)
         {
             Environment.SetEnvironmentVariable("CYUSB_STANDIN", device ? "1" : null);
