@@ -940,6 +940,8 @@ namespace VC3PLUS
             {
                 resetGrid1();
             }
+            // Mono does not repaint the grid when a row's style changes.
+            grid1.Invalidate();
 
 
 

@@ -91,7 +91,7 @@ namespace VC3PLUS.Tests
 
                 System.IO.File.WriteAllText(file, "4\n1,500,False\nnot a step\n2,19,False\n3,500,False\n");
                 seen = Ui.Answer(() => Ui.Click(form, "toolStripLoadForm"), Ui.FileName(file));
-                Assert.Equal(1, seen.Count);
+                Assert.Single(seen);
                 Assert.Equal("1:1/500/False", Steps(form));
 
                 System.IO.File.WriteAllText(file, "8\n" + string.Concat(Enumerable.Repeat("8,20,True\n", 2001)));
