@@ -7,6 +7,7 @@ namespace VC3PLUS
         private System.Windows.Forms.Button buttonBrowse;
         private System.Windows.Forms.Button buttonProgram;
         private System.Windows.Forms.ProgressBar progressBar1;
+        private System.Windows.Forms.Button buttonClose;
 
         private void InitializeComponent()
         {
@@ -15,6 +16,7 @@ namespace VC3PLUS
             this.buttonBrowse = new System.Windows.Forms.Button();
             this.buttonProgram = new System.Windows.Forms.Button();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
+            this.buttonClose = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // FirmwareVersion
@@ -56,14 +58,25 @@ namespace VC3PLUS
             this.progressBar1.Size = new System.Drawing.Size(279, 23);
             this.progressBar1.Step = 1;
             // 
+            // buttonClose
+            // 
+            this.buttonClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.buttonClose.Location = new System.Drawing.Point(297, 110);
+            this.buttonClose.Name = "buttonClose";
+            this.buttonClose.Size = new System.Drawing.Size(75, 23);
+            this.buttonClose.TabIndex = 3;
+            this.buttonClose.Text = "Close";
+            // 
             // bootloader
             // 
-            this.ClientSize = new System.Drawing.Size(384, 111);
+            this.CancelButton = this.buttonClose;
+            this.ClientSize = new System.Drawing.Size(384, 145);
             this.Controls.Add(this.FirmwareVersion);
             this.Controls.Add(this.textBoxFile);
             this.Controls.Add(this.buttonBrowse);
             this.Controls.Add(this.buttonProgram);
             this.Controls.Add(this.progressBar1);
+            this.Controls.Add(this.buttonClose);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
