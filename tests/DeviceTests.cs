@@ -165,7 +165,7 @@ namespace VC3PLUS.Tests
             using (MainForm form = Ui.Start())
             {
                 Ui.PowerOn(form);
-                Ui.Load(form, "8\n1,300,False\n2,300,False\n3,5000,False\n");
+                Ui.Load(form, "8\n1,500,False\n2,500,False\n3,5000,False\n");
                 Ui.Click(form, "toolStripDownload");
                 Ui.Sent(form);
                 DataGridView grid = Ui.Get<DataGridView>(form, "grid1");
