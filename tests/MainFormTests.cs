@@ -46,11 +46,6 @@ namespace VC3PLUS.Tests
             }
         }
 
-        static string Steps(MainForm form)
-        {
-            return string.Join(" ", form.GridDataList.Select(row => string.Format("{0}:{1}/{2}/{3}", row.SequenceNumber, row.ValveChannel, row.TurnOnTime, row.WaitForTrigger)));
-        }
-
         [Fact]
         public void LoadsTheBundledExampleFirstThenSavesAndLoadsBackTheSameSteps()
         {
@@ -61,19 +56,19 @@ namespace VC3PLUS.Tests
                 List<string> folder = new List<string>();
                 Ui.Answer(() => Ui.Click(form, "toolStripLoadForm"), Ui.FileName(Ui.Example, folder));
                 Assert.Equal(AppDomain.CurrentDomain.BaseDirectory + "8chanl_Examples", folder.Single());
-                Assert.Equal("1:1/500/False 2:2/500/False 3:3/500/False 4:4/500/False 5:5/500/False 6:6/500/False 7:7/500/False 8:8/500/False", Steps(form));
+                Assert.Equal("1:1/500/False 2:2/500/False 3:3/500/False 4:4/500/False 5:5/500/False 6:6/500/False 7:7/500/False 8:8/500/False", Ui.Steps(form));
                 Assert.Equal(8, Ui.Get<DataGridView>(form, "grid1").Rows.Count);
 
                 form.GridDataList[1].WaitForTrigger = true;
                 form.GridDataList[2].TurnOnTime = 4294967295;
-                string steps = Steps(form);
+                string steps = Ui.Steps(form);
                 Ui.Answer(() => Ui.Click(form, "toolStripSaveForm"), Ui.FileName(file));
                 Assert.Equal(Color.LightGreen, Ui.Get<ToolStripButton>(form, "toolStripSaveForm").BackColor);
                 Assert.StartsWith("8" + Environment.NewLine + "1,500,False" + Environment.NewLine + "2,500,True", System.IO.File.ReadAllText(file));
 
                 Ui.Answer(() => Ui.Click(form, "deleteSequence"), Ui.Press("Yes"));
                 Ui.Answer(() => Ui.Click(form, "toolStripLoadForm"), Ui.FileName(file));
-                Assert.Equal(steps, Steps(form));
+                Assert.Equal(steps, Ui.Steps(form));
                 Assert.Equal("VC+   " + file, form.Text);
             }
         }
@@ -92,7 +87,7 @@ namespace VC3PLUS.Tests
                 System.IO.File.WriteAllText(file, "4\n1,500,False\nnot a step\n2,19,False\n3,500,False\n");
                 seen = Ui.Answer(() => Ui.Click(form, "toolStripLoadForm"), Ui.FileName(file));
                 Assert.Single(seen);
-                Assert.Equal("1:1/500/False", Steps(form));
+                Assert.Equal("1:1/500/False", Ui.Steps(form));
 
                 System.IO.File.WriteAllText(file, "8\n" + string.Concat(Enumerable.Repeat("8,20,True\n", 2001)));
                 seen = Ui.Answer(() => Ui.Click(form, "toolStripLoadForm"), Ui.FileName(file));
@@ -141,14 +136,14 @@ namespace VC3PLUS.Tests
 
                 Assert.Empty(Edit(grid, 0, 1, "8"));
                 Assert.Empty(Edit(grid, 0, 2, "20"));
-                Assert.Equal("1:8/20/False", Steps(form).Split(' ')[0]);
+                Assert.Equal("1:8/20/False", Ui.Steps(form).Split(' ')[0]);
                 Assert.Equal(Color.LightGray, Ui.Get<ToolStripButton>(form, "toolStripSaveForm").BackColor);
 
                 Assert.Equal("Warning: Please Enter a Valid Valve Channel Number from Valve 1 to Valve 8", Edit(grid, 1, 1, "9").Single());
                 grid.CancelEdit();
                 Assert.Equal("Warning: Please Enter a Valid Valve Open Time from 20ms to 4294967295ms ", Edit(grid, 2, 2, "19").Single());
                 grid.CancelEdit();
-                Assert.Equal("1:8/20/False 2:2/500/False 3:3/500/False 4:4/500/False", string.Join(" ", Steps(form).Split(' ').Take(4)));
+                Assert.Equal("1:8/20/False 2:2/500/False 3:3/500/False 4:4/500/False", string.Join(" ", Ui.Steps(form).Split(' ').Take(4)));
             }
         }
 

@@ -8,11 +8,6 @@ namespace VC3PLUS.Tests
 {
     public class RowDialogTests
     {
-        static string Steps(MainForm form)
-        {
-            return string.Join(" ", form.GridDataList.Select(row => string.Format("{0}:{1}/{2}/{3}", row.SequenceNumber, row.ValveChannel, row.TurnOnTime, row.WaitForTrigger)));
-        }
-
         [Fact]
         public void RowsAreAppendedOrInsertedAndRenumberedAndCancelChangesNothing()
         {
@@ -23,13 +18,13 @@ namespace VC3PLUS.Tests
                     Ui.Answer(() => Ui.Click(form, "toolStripAddRow"), Ui.Fill("upDownChannel", valve, "upDownOnTime", valve * 100));
                 }
                 Ui.Answer(() => Ui.Click(form, "toolStripAddRow"), Ui.Fill("upDownStep", 2, "upDownChannel", 8, "upDownOnTime", 20, "checkTrigger", true));
-                Assert.Equal("1:1/100/False 2:8/20/True 3:2/200/False 4:3/300/False", Steps(form));
+                Assert.Equal("1:1/100/False 2:8/20/True 3:2/200/False 4:3/300/False", Ui.Steps(form));
                 Assert.Equal(4, Ui.Get<DataGridView>(form, "grid1").Rows.Count);
                 Assert.Equal(4, Ui.Get<NumericUpDown>(form, "upDownLoopTo").Maximum);
 
                 Ui.Answer(() => Ui.Click(form, "toolStripAddRow"), Ui.Press("Cancel"));
                 Ui.Answer(() => Ui.Click(form, "toolStripAddRow"), f => f.Close());
-                Assert.Equal("1:1/100/False 2:8/20/True 3:2/200/False 4:3/300/False", Steps(form));
+                Assert.Equal("1:1/100/False 2:8/20/True 3:2/200/False 4:3/300/False", Ui.Steps(form));
             }
         }
 
@@ -40,7 +35,7 @@ namespace VC3PLUS.Tests
             {
                 Ui.Answer(() => Ui.Click(form, "toolStripAddRow"), Ui.Fill("upDownStep", 99, "upDownChannel", 99, "upDownOnTime", 1));
                 Ui.Answer(() => Ui.Click(form, "toolStripAddRow"), Ui.Fill("upDownStep", 99, "upDownOnTime", 4294967296));
-                Assert.Equal("1:8/20/False 2:1/4294967295/False", Steps(form));
+                Assert.Equal("1:8/20/False 2:1/4294967295/False", Ui.Steps(form));
 
                 Ui.Load(form, "8\n" + string.Concat(Enumerable.Repeat("1,20,False\n", 1999)));
                 Assert.Equal(new[] { "Warning: Maximum sequence count 2000 has reached!" }, Ui.Answer(() => Ui.Click(form, "toolStripAddRow")));
@@ -60,7 +55,7 @@ namespace VC3PLUS.Tests
                 Assert.Equal(4, form.GridDataList.Count);
                 Assert.Equal(new[] { "Delete Row(s)", "Warning: The From step must not come after the To step.", "Delete Row(s)" },
                     Ui.Answer(() => Ui.Click(form, "toolStripDeleteRow"), Ui.Fill("upDownFrom", 3, "upDownTo", 2), Ui.Press("OK"), Ui.Fill("upDownFrom", 2, "upDownTo", 3)));
-                Assert.Equal("1:1/100/False 2:4/400/False", Steps(form));
+                Assert.Equal("1:1/100/False 2:4/400/False", Ui.Steps(form));
                 Assert.Equal(2, Ui.Get<DataGridView>(form, "grid1").Rows.Count);
 
                 Ui.Answer(() => Ui.Click(form, "toolStripDeleteRow"), Ui.Fill("upDownTo", 9));
@@ -83,7 +78,7 @@ namespace VC3PLUS.Tests
 
                 Ui.Answer(() => menu.Items[0].PerformClick(), Ui.Fill("upDownChannel", 3));
                 Ui.Answer(() => menu.Items[1].PerformClick(), Ui.Fill("upDownFrom", 1));
-                Assert.Equal("1:2/200/False 2:3/20/False", Steps(form));
+                Assert.Equal("1:2/200/False 2:3/20/False", Ui.Steps(form));
 
                 mouseUp.Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(2, 1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
                 Assert.False(menu.Visible);

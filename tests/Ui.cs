@@ -34,6 +34,14 @@ namespace VC3PLUS.Tests
             return System.IO.File.ReadAllText(log).Substring(before);
         }
 
+        /// <summary>
+        /// The sequence as step:valve/on-time/trigger, one item a row.
+        /// </summary>
+        public static string Steps(MainForm form)
+        {
+            return string.Join(" ", form.GridDataList.Select(row => string.Format("{0}:{1}/{2}/{3}", row.SequenceNumber, row.ValveChannel, row.TurnOnTime, row.WaitForTrigger)));
+        }
+
         public static MainForm Start(bool device = true)
         {
             Environment.SetEnvironmentVariable("CYUSB_STANDIN", device ? "1" : null);
