@@ -236,7 +236,7 @@ namespace VC3PLUS
         /// <summary>
         /// The first line of the CSV is a channel count, and each later line is channel, on-time in
         /// ms, and trigger flag. A file made for fewer channels than the manifold is accepted. A
-        /// file made for more is rejected before the grid is touched.
+        /// file made for more is rejected without reading its steps, leaving the grid empty.
         /// </summary>
         private void load_form()
         {
@@ -267,9 +267,10 @@ namespace VC3PLUS
                     if ((stream = file_loc.OpenFile()) != null)
                     {
                         // The existing sequence is cleared as soon as a file opens, before any
-                        // line is parsed. A file that then fails its header check leaves the grid
-                        // list empty.
+                        // line is parsed, and the grid is bound to the cleared list. A file that
+                        // then fails its header check leaves the grid empty.
                         GridDataList.Clear();
+                        DataBinding();
                         fileOpenCount++;
                         this.Text = "VC+   " + file_loc.FileName;
 
@@ -329,11 +330,15 @@ namespace VC3PLUS
                                                 }
                                                 else
                                                 {
+                                                    validTest = false;
                                                     break;
                                                 }
                                             }
                                             else
+                                            {
+                                                validTest = false;
                                                 break;
+                                            }
                                             lineNumber++;
                                         }
                                     }
@@ -347,6 +352,7 @@ namespace VC3PLUS
                                     }
                                     else
                                     {
+                                        DataBinding();
                                         MessageBox.Show(string.Format("Sequence {0} has error. Only previous sequences are loaded", lineNumber + 1), "Error!");
                                     }
                                 }
@@ -432,6 +438,8 @@ namespace VC3PLUS
 
         private void DataBinding()
         {
+            // The rebuilt rows carry no highlight, so no earlier step is left to clear.
+            SequencePreviousExecutionStep = -1;
             // The BindingList wraps GridDataList itself, so grid edits and list changes act on the
             // same objects.
             BindingList<GridData> MyBindingList = new BindingList<GridData>(this.GridDataList);
@@ -554,9 +562,10 @@ namespace VC3PLUS
         private void GridDataListCountChangedUpdate()
         {
             // The loop From and To limits track the step count, so loop steps cannot be set past
-            // the end of the sequence.
-            upDownLoopFrom.Maximum = GridDataList.Count();
-            upDownLoopTo.Maximum = GridDataList.Count();
+            // the end of the sequence, nor past step 256, the last that the loop packet's bytes
+            // carry. They stay at least 1, so an empty sequence does not pull the minimum to 0.
+            upDownLoopFrom.Maximum = Math.Max(1, Math.Min(GridDataList.Count(), byte.MaxValue + 1));
+            upDownLoopTo.Maximum = Math.Max(1, Math.Min(GridDataList.Count(), byte.MaxValue + 1));
         }
 
         private void grid1_CurrentCellDirtyStateChanged(object sender, EventArgs e)
@@ -693,7 +702,7 @@ namespace VC3PLUS
             resetGrid1();
             // This holds the step number a new row would take if appended.
             currentRowCounts = GridDataList.Count() + 1;
-            if (currentRowCounts < maximumSequenceCounts)
+            if (currentRowCounts <= maximumSequenceCounts)
             {
                 if (f3 == null)
                 {

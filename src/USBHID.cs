@@ -63,7 +63,7 @@ namespace VC3PLUS
                 if (myDevice != null)
                 {
                     status = myDevice.ReadInput();
-                    return myDevice.Inputs.DataBuf;
+                    return status ? myDevice.Inputs.DataBuf : new byte[66];
                 }
                 else
                 {
@@ -123,7 +123,7 @@ namespace VC3PLUS
            status = USBHIDWrite();
             // Short pause between writes so back to back reports are spaced by at least 10 ms.
             System.Threading.Thread.Sleep(10);
-                return true;
+                return status;
             
             
         }

@@ -109,6 +109,19 @@ namespace VC3PLUS.Tests
                 Assert.True(Ui.Until(form, () => spill.On));
                 Ui.Device(form).Spill = false;
                 Assert.True(Ui.Until(form, () => !spill.On));
+
+                // A report of a running step after a shorter sequence was loaded marks that step.
+                DataGridView grid = Ui.Get<DataGridView>(form, "grid1");
+                Ui.Load(form, "8\n1,100,False\n2,100,False\n3,100,False\n");
+                byte[] report = new byte[65];
+                report[1] = 0xFF;
+                report[4] = 32;
+                report[9] = 2;
+                Ui.Call(form, "VC3StatusDecode", report);
+                Ui.Load(form, "8\n1,100,False\n2,100,False\n");
+                report[9] = 1;
+                Ui.Call(form, "VC3StatusDecode", report);
+                Assert.Equal(Color.Red, grid.Rows[1].DefaultCellStyle.BackColor);
             }
         }
 
@@ -150,6 +163,17 @@ namespace VC3PLUS.Tests
                 Ui.Get<NumericUpDown>(form, "upDownLoopCount").Value = 5;
                 Ui.Click(form, "toolStripDownload");
                 Assert.Equal("03 05 01 02 04", Ui.Sent(form)[0]);
+
+                // The one-byte loop fields carry steps up to 256, also after the sequence was emptied.
+                Ui.Answer(() => Ui.Click(form, "deleteSequence"), Ui.Press("Yes"));
+                Ui.Load(form, "8\n1,100,False\n");
+                Ui.Click(form, "toolStripDownload");
+                Assert.Equal("03 05 00 00 04", Ui.Sent(form)[0]);
+                Ui.Load(form, "8\n" + string.Concat(Enumerable.Repeat("1,20,False\n", 257)));
+                Ui.Get<NumericUpDown>(form, "upDownLoopFrom").Value = Ui.Get<NumericUpDown>(form, "upDownLoopFrom").Maximum;
+                Ui.Get<NumericUpDown>(form, "upDownLoopTo").Value = Ui.Get<NumericUpDown>(form, "upDownLoopTo").Maximum;
+                Ui.Click(form, "toolStripDownload");
+                Assert.Equal("03 05 FF FF 04", Ui.Sent(form)[0]);
 
                 Ui.Click(form, "toolStripLoop");
                 Assert.Equal("Enable Loop", Ui.Get<ToolStripButton>(form, "toolStripLoop").Text);

@@ -79,15 +79,19 @@ namespace VC3PLUS.Tests
             string file = Path.Combine(Path.GetTempPath(), "vc3plus-load.csv");
             using (MainForm form = Ui.Start())
             {
+                DataGridView grid = Ui.Get<DataGridView>(form, "grid1");
+                Ui.Load(form, "8\n1,500,False\n2,500,False\n");
                 System.IO.File.WriteAllText(file, "9\n1,500,False\n");
                 List<string> seen = Ui.Answer(() => Ui.Click(form, "toolStripLoadForm"), Ui.FileName(file));
                 Assert.Equal("Error: Current sequence file is made for 9 channel manifold, while application is set to use with 8 channel manifold. Please use correct sequence file.", seen[1]);
                 Assert.Empty(form.GridDataList);
+                Assert.Equal(0, grid.Rows.Count);
 
                 System.IO.File.WriteAllText(file, "4\n1,500,False\nnot a step\n2,19,False\n3,500,False\n");
                 seen = Ui.Answer(() => Ui.Click(form, "toolStripLoadForm"), Ui.FileName(file));
-                Assert.Single(seen);
+                Assert.Equal("Error!: Sequence 2 has error. Only previous sequences are loaded", seen[1]);
                 Assert.Equal("1:1/500/False", Ui.Steps(form));
+                Assert.Equal(1, grid.Rows.Count);
 
                 System.IO.File.WriteAllText(file, "8\n" + string.Concat(Enumerable.Repeat("8,20,True\n", 2001)));
                 seen = Ui.Answer(() => Ui.Click(form, "toolStripLoadForm"), Ui.FileName(file));

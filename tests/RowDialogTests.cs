@@ -37,9 +37,9 @@ namespace VC3PLUS.Tests
                 Ui.Answer(() => Ui.Click(form, "toolStripAddRow"), Ui.Fill("upDownStep", 99, "upDownOnTime", 4294967296));
                 Assert.Equal("1:8/20/False 2:1/4294967295/False", Ui.Steps(form));
 
-                Ui.Load(form, "8\n" + string.Concat(Enumerable.Repeat("1,20,False\n", 1999)));
+                Ui.Load(form, "8\n" + string.Concat(Enumerable.Repeat("1,20,False\n", 2000)));
                 Assert.Equal(new[] { "Warning: Maximum sequence count 2000 has reached!" }, Ui.Answer(() => Ui.Click(form, "toolStripAddRow")));
-                Assert.Equal(1999, form.GridDataList.Count);
+                Assert.Equal(2000, form.GridDataList.Count);
             }
         }
 
