@@ -564,8 +564,9 @@ namespace VC3PLUS
             // The loop From and To limits track the step count, so loop steps cannot be set past
             // the end of the sequence, nor past step 256, the last that the loop packet's bytes
             // carry. They stay at least 1, so an empty sequence does not pull the minimum to 0.
-            upDownLoopFrom.Maximum = Math.Max(1, Math.Min(GridDataList.Count(), byte.MaxValue + 1));
-            upDownLoopTo.Maximum = Math.Max(1, Math.Min(GridDataList.Count(), byte.MaxValue + 1));
+            int loopStepMaximum = Math.Max(1, Math.Min(GridDataList.Count(), byte.MaxValue + 1));
+            upDownLoopFrom.Maximum = loopStepMaximum;
+            upDownLoopTo.Maximum = loopStepMaximum;
         }
 
         private void grid1_CurrentCellDirtyStateChanged(object sender, EventArgs e)
