@@ -54,12 +54,12 @@ namespace VC3PLUS
         Byte[] VC3Status_pre = new Byte[1];
         public List<GridData> GridDataList = new List<GridData>();
 
-        bootloader f2 = null;
-        AddGridRow f3 = null;
-        DeleteGridRows f4 = null;
-        About f5 = null;
-        ValveManifoldSetting f6 = null;
-        SetSpillSensorThreshold f7 = null;
+        bootloader bootloaderForm = null;
+        AddGridRow addGridRowForm = null;
+        DeleteGridRows deleteGridRowsForm = null;
+        About aboutForm = null;
+        ValveManifoldSetting valveManifoldSettingForm = null;
+        SetSpillSensorThreshold spillSensorThresholdForm = null;
 
         #region initialize components
 
@@ -674,11 +674,11 @@ namespace VC3PLUS
 
             if (GridDataList.Count() > 0)
             {
-                if (f4 == null)
+                if (deleteGridRowsForm == null)
                 {
-                    f4 = new DeleteGridRows(this);
+                    deleteGridRowsForm = new DeleteGridRows(this);
                 }
-                f4.ShowDialog();
+                deleteGridRowsForm.ShowDialog();
                 if (gridOperationConfirmed)
                 {
                     // The dialog supplies an inclusive 1-based range, so the count is to minus
@@ -705,11 +705,11 @@ namespace VC3PLUS
             currentRowCounts = GridDataList.Count() + 1;
             if (currentRowCounts <= maximumSequenceCounts)
             {
-                if (f3 == null)
+                if (addGridRowForm == null)
                 {
-                    f3 = new AddGridRow(this);
+                    addGridRowForm = new AddGridRow(this);
                 }
-                f3.ShowDialog();
+                addGridRowForm.ShowDialog();
                 if (gridOperationConfirmed)
                 {
                     // A requested step equal to count plus one appends. Any smaller number inserts
@@ -762,11 +762,11 @@ namespace VC3PLUS
         /// </summary>
         private void updateFirmwareToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (f2 == null)
+            if (bootloaderForm == null)
             {
-                f2 = new bootloader(this);
+                bootloaderForm = new bootloader(this);
             }
-            f2.ShowDialog();
+            bootloaderForm.ShowDialog();
         }
 
         /// <summary> 
@@ -775,11 +775,11 @@ namespace VC3PLUS
         /// </summary>
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (f5 == null)
+            if (aboutForm == null)
             {
-                f5 = new About(this);
+                aboutForm = new About(this);
             }
-            f5.ShowDialog();
+            aboutForm.ShowDialog();
         }
 
         #endregion
@@ -961,9 +961,9 @@ namespace VC3PLUS
             firmwareVer = status[11] + "." + status[10];
             // This is pushed into the firmware dialog only if that dialog has already been
             // created.
-            if (f2 != null)
+            if (bootloaderForm != null)
             {
-                f2.FirmwareVersion.Text = firmwareVersion;
+                bootloaderForm.FirmwareVersion.Text = firmwareVersion;
             }
             #endregion
         }
@@ -1308,40 +1308,40 @@ namespace VC3PLUS
 
         private void valveSelectionToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (f6 == null)
+            if (valveManifoldSettingForm == null)
             {
-                f6 = new ValveManifoldSetting(this);
+                valveManifoldSettingForm = new ValveManifoldSetting(this);
             }
-            f6.ShowDialog();
+            valveManifoldSettingForm.ShowDialog();
         }
 
         private void setSpillSensorThresholdToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (f7 == null)
+            if (spillSensorThresholdForm == null)
             {
-                f7 = new SetSpillSensorThreshold(this);
+                spillSensorThresholdForm = new SetSpillSensorThreshold(this);
             }
-            f7.ShowDialog();
+            spillSensorThresholdForm.ShowDialog();
         }
 
         private void Form1_FormClosed(object sender, FormClosedEventArgs e)
         {
             GridDataList.Clear();
-            if (f2 != null)
+            if (bootloaderForm != null)
             {
-                f2.Close();
+                bootloaderForm.Close();
             }
-            if (f3 != null)
+            if (addGridRowForm != null)
             {
-                f3.Close();
+                addGridRowForm.Close();
             }
-            if (f4 != null)
+            if (deleteGridRowsForm != null)
             {
-                f4.Close();
+                deleteGridRowsForm.Close();
             }
-            if (f5 != null)
+            if (aboutForm != null)
             {
-                f5.Close();
+                aboutForm.Close();
             }
             // The main form waits 5 ms after closing its child dialogs before it returns.
             System.Threading.Thread.Sleep(5);
