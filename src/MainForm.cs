@@ -181,9 +181,7 @@ namespace VC3PLUS
 
         private void RefreshDevice()
         {
-            bool devicePresent;
-
-            devicePresent = VC3HID.CheckUSB();
+            bool devicePresent = VC3HID.CheckUSB();
             // Index 1 of the indicator's Controls is taken as its LedBulb. StatusUpdate reads the
             // valve and function-button bulbs the same way.
             LedBulb bulb = LEDDeviceConnected.Controls[1] as LedBulb;

@@ -17,9 +17,7 @@ namespace VC3PLUS
 
             // Handlers are attached before Run so exceptions from startup and the form are logged
             // and shown.
-            AppDomain currentDomain = null;
-            currentDomain = AppDomain.CurrentDomain;
-            currentDomain.UnhandledException += new UnhandledExceptionEventHandler(GlobalUnhandledExceptionHandler);
+            AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(GlobalUnhandledExceptionHandler);
             // Catches exceptions raised on the UI thread, which Windows Forms routes here instead
             // of to UnhandledException.
             Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(GlobalThreadExceptionHandler);
@@ -33,10 +31,9 @@ namespace VC3PLUS
         /// </summary>
         private static void GlobalUnhandledExceptionHandler(object sender, UnhandledExceptionEventArgs e)
         {
-            Exception ex = null;
             // The cast assumes the thrown object is an Exception; a non Exception object would
             // throw here.
-            ex = (Exception)e.ExceptionObject;
+            Exception ex = (Exception)e.ExceptionObject;
             MessageBox.Show(ex.Message, "Error! Unhandled Exceptions Found, Please Contact The Developer");
             log.Error(ex.Message + "\n" + ex.StackTrace);
 
@@ -44,8 +41,7 @@ namespace VC3PLUS
         }
         private static void GlobalThreadExceptionHandler(object sender, System.Threading.ThreadExceptionEventArgs e)
         {
-            Exception ex = null;
-            ex = e.Exception;
+            Exception ex = e.Exception;
             log.Error(ex.Message + "\n" + ex.StackTrace);
             MessageBox.Show(ex.Message, "Error! Unhandled Exceptions Found, Please Contact The Developer");
         }

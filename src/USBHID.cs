@@ -68,18 +68,12 @@ namespace VC3PLUS
                 else
                 {
                     //return device uninstalled message
-                    byte[] returnData = new byte[66];
-                    return returnData;
+                    return new byte[66];
                 }
             }
             catch
             {
-                byte[] returnData = new byte[66];
-                return returnData;
-            }
-            finally
-            {
-
+                return new byte[66];
             }
 
         }
