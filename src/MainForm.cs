@@ -30,7 +30,7 @@ namespace VC3PLUS
         public bool newRowtrigger;
         public bool gridOperationConfirmed;
         public uint minimumTurnOnTime = 20;
-        public uint maximumTurnOnTime = 4294967295;
+        public uint maximumTurnOnTime = uint.MaxValue;
         private bool deviceConnected = false;
 
         int fileOpenCount = 0;
@@ -849,13 +849,13 @@ namespace VC3PLUS
                     // Function button 0 gates the toolbar. When its bit is set, the download, run,
                     // loop, spill and firmware controls are enabled, and when it clears they are
                     // disabled.
-                    if(i==0)
+                    if (i == (int)EnumFuctionButton.POWER)
                         functionsEnable();
                 }
                 else
                 {
                     bulb.On = false;
-                    if(i==0)
+                    if (i == (int)EnumFuctionButton.POWER)
                         functionsDisable();
                 }
             }
@@ -1031,7 +1031,7 @@ namespace VC3PLUS
                     MessageBox.Show("No sequence to be downloaded!", "Warning");
                     return;
                 }
-                writeBuffer[0] = 0x03;
+                writeBuffer[0] = (byte)EnumFisrtByte.Sequence;
                 if (LoopEnabled)
                 {
                     writeBuffer[1] = 0x05;//loop is enabled. download loop paramter first.
@@ -1050,7 +1050,7 @@ namespace VC3PLUS
                 // completion packet (0x02). Row order in GridDataList is the order the device
                 // receives.
                 VC3HID.DataTransferOut(writeBuffer);
-                writeBuffer[0] = 0x03;
+                writeBuffer[0] = (byte)EnumFisrtByte.Sequence;
                 writeBuffer[1] = 0x00;
                 writeBuffer[2] = 0x00;//download sequence mode
                 VC3HID.DataTransferOut(writeBuffer);
@@ -1058,7 +1058,7 @@ namespace VC3PLUS
                 // before the completion packet.
                 for (int i = 0; i < GridDataList.Count; i++)
                 {
-                    writeBuffer[0] = 0x03;
+                    writeBuffer[0] = (byte)EnumFisrtByte.Sequence;
                     writeBuffer[1] = 0x00;
                     writeBuffer[2] = 0x01;
                     // Channels are 1-based in the grid and the CSV but go to the device 0-based,
@@ -1076,7 +1076,7 @@ namespace VC3PLUS
 
                 }
 
-                writeBuffer[0] = 0x03;
+                writeBuffer[0] = (byte)EnumFisrtByte.Sequence;
                 writeBuffer[1] = 0x00;
                 writeBuffer[2] = 0x02;//sequence download completes
                 VC3HID.DataTransferOut(writeBuffer);
@@ -1097,22 +1097,22 @@ namespace VC3PLUS
             {
                 case Keys.F1:
                     {
-                        VC3HID.ButtonPress(2, 0);
+                        VC3HID.ButtonPress((byte)EnumFisrtByte.ValveButtonFalling, 0);
                         break;
                     }
                 case Keys.F2:
                     {
-                        VC3HID.ButtonPress(2, 1);
+                        VC3HID.ButtonPress((byte)EnumFisrtByte.ValveButtonFalling, 1);
                         break;
                     }
                 case Keys.F3:
                     {
-                        VC3HID.ButtonPress(2, 2);
+                        VC3HID.ButtonPress((byte)EnumFisrtByte.ValveButtonFalling, 2);
                         break;
                     }
                 case Keys.F4:
                     {
-                        VC3HID.ButtonPress(2, 3);
+                        VC3HID.ButtonPress((byte)EnumFisrtByte.ValveButtonFalling, 3);
                         break;
                     }
                 case Keys.F5:
@@ -1121,7 +1121,7 @@ namespace VC3PLUS
                         // F1 to F4 are always sent, with the valve index equal to the key number
                         // minus one.
                         if (channelCounts >= 5)
-                            VC3HID.ButtonPress(2, 4);
+                            VC3HID.ButtonPress((byte)EnumFisrtByte.ValveButtonFalling, 4);
                         else
                         {
                             MessageBox.Show("Current manifold does not support valve 5", "Warning");
@@ -1131,7 +1131,7 @@ namespace VC3PLUS
                 case Keys.F6:
                     {
                         if (channelCounts >= 6)
-                            VC3HID.ButtonPress(2, 5);
+                            VC3HID.ButtonPress((byte)EnumFisrtByte.ValveButtonFalling, 5);
                         else
                         {
                             MessageBox.Show("Current manifold does not support valve 6", "Warning");
@@ -1141,7 +1141,7 @@ namespace VC3PLUS
                 case Keys.F7:
                     {
                         if (channelCounts >= 7)
-                            VC3HID.ButtonPress(2, 6);
+                            VC3HID.ButtonPress((byte)EnumFisrtByte.ValveButtonFalling, 6);
                         else
                         {
                             MessageBox.Show("Current manifold does not support valve 7", "Warning");
@@ -1151,7 +1151,7 @@ namespace VC3PLUS
                 case Keys.F8:
                     {
                         if (channelCounts >= 8)
-                            VC3HID.ButtonPress(2, 7);
+                            VC3HID.ButtonPress((byte)EnumFisrtByte.ValveButtonFalling, 7);
                         else
                         {
                             MessageBox.Show("Current manifold does not support valve 8", "Warning");
@@ -1165,7 +1165,7 @@ namespace VC3PLUS
         {
             byte[] writeBuffer = new byte[64];
             resetGrid1();
-            writeBuffer[0] = 0x03;
+            writeBuffer[0] = (byte)EnumFisrtByte.Sequence;
             writeBuffer[1] = 0x01;
             VC3HID.DataTransferOut(writeBuffer);
         }
@@ -1173,7 +1173,7 @@ namespace VC3PLUS
         private void toolStripPause_Click(object sender, EventArgs e)
         {
             byte[] writeBuffer = new byte[64];
-            writeBuffer[0] = 0x03;
+            writeBuffer[0] = (byte)EnumFisrtByte.Sequence;
             writeBuffer[1] = 0x02;
             VC3HID.DataTransferOut(writeBuffer);
         }
@@ -1181,7 +1181,7 @@ namespace VC3PLUS
         private void toolStripResume_Click(object sender, EventArgs e)
         {
             byte[] writeBuffer = new byte[64];
-            writeBuffer[0] = 0x03;
+            writeBuffer[0] = (byte)EnumFisrtByte.Sequence;
             writeBuffer[1] = 0x03;
             VC3HID.DataTransferOut(writeBuffer);
         }
@@ -1190,7 +1190,7 @@ namespace VC3PLUS
         {
             byte[] writeBuffer = new byte[64];
             resetGrid1();
-            writeBuffer[0] = 0x03;
+            writeBuffer[0] = (byte)EnumFisrtByte.Sequence;
             writeBuffer[1] = 0x04;
             VC3HID.DataTransferOut(writeBuffer);
         }
